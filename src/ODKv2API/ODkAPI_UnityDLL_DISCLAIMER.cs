@@ -1193,7 +1193,6 @@ namespace ODKv2API
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using Ixnevia.ODK.Common.Contracts;
 
 
     /// <summary>

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Reflection;
 using Ixnevia.ODK.Common.Attributes;
 using IxneVia.BL.Interfaces.Enums;
-using IxneVia.BL.Interfaces.Services;
 
 namespace Ixnevia.ODK.Common.Attributes
 {

@@ -17,7 +17,7 @@ namespace Ixnevia.ODK.Common.DynamicApis.Logitech
     /// surface.
     /// </summary>
     [DynamicApi("ixnevia.logitech.arx")]
-    public class Arx : ObjectConstructor, ODKv2API.IIxneviaLogitechArx
+    public class Arx : ObjectConstructor, global::ODKv2API.IIxneviaLogitechArx
     {
         /// <summary>
         /// Static, so initialization state is shared by all instances in the process.

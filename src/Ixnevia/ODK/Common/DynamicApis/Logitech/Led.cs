@@ -17,7 +17,7 @@ namespace Ixnevia.ODK.Common.DynamicApis.Logitech
     /// callback makes the method return without touching the hardware.
     /// </summary>
     [DynamicApi("ixnevia.logitech.led")]
-    public class Led : ObjectConstructor, ODKv2API.IIxneviaLogitechLed
+    public class Led : ObjectConstructor, global::ODKv2API.IIxneviaLogitechLed
     {
         public class LedInitData
         {

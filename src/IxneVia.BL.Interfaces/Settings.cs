@@ -1,0 +1,13 @@
+namespace IxneVia.BL.Interfaces.Settings
+{
+    public class Hotkey
+    {
+    }
+}
+
+namespace IxneVia.BL.Interfaces.Settings.Extensions
+{
+    public class EmailHashes
+    {
+    }
+}

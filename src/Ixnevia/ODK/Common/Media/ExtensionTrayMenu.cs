@@ -1,0 +1,6 @@
+namespace Ixnevia.ODK.Common.Media
+{
+    public class ExtensionTrayMenu
+    {
+    }
+}
