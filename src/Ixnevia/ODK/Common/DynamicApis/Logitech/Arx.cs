@@ -83,11 +83,11 @@ namespace Ixnevia.ODK.Common.DynamicApis.Logitech
                             Utils.ImageUtils.ImageToByteArray(m_AppIcon, ref iconData, Utils.ImageUtils.PixelFormat.Rgba, 144, 144);
                         }
 
-                        // With an icon, the plain init is tried first and the icon variant runs
+                        // With an icon, the icon variant is tried first and the plain init runs
                         // only if it fails, through short-circuit ||.
                         System.Func<bool> func = iconData == null ? 
                             (() => ArxHelper.LogiArxInit(identifier, friendlyName, ref contextCallback)) : // No icon provided
-                            (() => ArxHelper.LogiArxInit(identifier, friendlyName, ref contextCallback) || ArxHelper.LogiArxInitWithIcon(identifier, friendlyName, ref contextCallback, iconData));
+                            (() => ArxHelper.LogiArxInitWithIcon(identifier, friendlyName, ref contextCallback, iconData) || ArxHelper.LogiArxInit(identifier, friendlyName, ref contextCallback));
                             
                         // The init call is wrapped by EnsureLgsRunning, and its result decides
                         // between success and error.
