@@ -202,13 +202,11 @@ namespace Ixnevia.Ixnevia.ODK.Common
                                         mediaInfo.Media = ReadAllBinaryData(binaryValue);
                                     }
 
-                                    // A short or failed read sets IsValid to false and invokes the
-                                    // callback here, then the callback runs again after the mime
-                                    // type is set.
+                                    // A short or failed read sets IsValid to false; the callback
+                                    // runs once, after the mime type is set.
                                     if (mediaInfo.Media == null)
                                     {
                                         mediaInfo.IsValid = false;
-                                        callback(mediaInfo);
                                     }
                                 }
                                 else
