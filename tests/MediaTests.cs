@@ -14,8 +14,8 @@ namespace Ixnevia.ODK.Tests
     public class MediaManagerTests
     {
         /// <summary>
-        /// Plays the browser process: answers each request, after the send has returned, with the
-        /// arguments that i_Reply writes after the request id.
+        /// Plays the browser process: answers each request, after the send has returned and Held is
+        /// set, with the arguments that i_Reply writes after the request id.
         /// </summary>
         private class Browser : CefClient
         {
@@ -30,6 +30,8 @@ namespace Ixnevia.ODK.Tests
 
             public CefProcessMessage LastReply { get; private set; }
 
+            public ManualResetEventSlim Held { get; } = new ManualResetEventSlim(true);
+
             protected override bool OnProcessMessageReceived(CefBrowser browser, CefFrame frame, CefProcessId sourceProcess, CefProcessMessage message)
             {
                 Requests.Add(message.Name + " " + message.Arguments.GetString(1));
@@ -37,7 +39,11 @@ namespace Ixnevia.ODK.Tests
                 reply.Arguments.SetString(0, message.Arguments.GetString(0));
                 m_Reply(reply.Arguments);
                 LastReply = reply;
-                ThreadPool.QueueUserWorkItem(x => MediaManager.OnMediaCallback(reply));
+                ThreadPool.QueueUserWorkItem(x =>
+                {
+                    Held.Wait();
+                    MediaManager.OnMediaCallback(reply);
+                });
                 return true;
             }
         }
@@ -84,6 +90,30 @@ namespace Ixnevia.ODK.Tests
         }
 
         [Fact]
+        public void ARequestForAUrlBeingFetched_IsAnsweredByThatFetch()
+        {
+            var url = "ixnevia-extension://use_current_app_id/" + Guid.NewGuid();
+            var browser = new Browser(x =>
+            {
+                x.SetString(1, "/app/a.png");
+                x.SetString(2, "image/png");
+            });
+            browser.Held.Reset();
+            CefClient.Current = browser;
+            var answers = new List<object>();
+            using (var answered = new CountdownEvent(2))
+            {
+                MediaManager.GetMediaInfo(url, x => { answers.Add(x.Media); answered.Signal(); });
+                MediaManager.GetMediaInfo(url, x => { answers.Add(x.Media); answered.Signal(); });
+                browser.Held.Set();
+                Assert.True(answered.Wait(10000), "no callback");
+            }
+
+            Assert.Single(browser.Requests);
+            Assert.Equal(new[] { "/app/a.png", "/app/a.png" }, answers);
+        }
+
+        [Fact]
         public void ABinaryReply_IsHandedOverButNotKept()
         {
             var url = "ixnevia-extension://use_current_app_id/" + Guid.NewGuid();
@@ -102,8 +132,10 @@ namespace Ixnevia.ODK.Tests
         }
 
         [Fact]
-        public void AReplyWithoutMediaOrWithUnreadableBytes_MarksTheMediaInvalidOnce()
+        public void AFailedSendOrAReplyWithoutMediaOrWithUnreadableBytes_MarksTheMediaInvalidOnce()
         {
+            var unsent = Assert.Single(Fetch(new Browser(x => throw new InvalidOperationException()), "ixnevia://" + Guid.NewGuid()));
+            var noBrowser = Assert.Single(Fetch(null, "ixnevia://" + Guid.NewGuid()));
             var noMedia = Assert.Single(Fetch(new Browser(x => { }), "ixnevia://" + Guid.NewGuid()));
             var unreadable = Assert.Single(Fetch(new Browser(x =>
             {
@@ -113,6 +145,8 @@ namespace Ixnevia.ODK.Tests
                 x.SetString(2, "");
             }), "ixnevia://" + Guid.NewGuid()));
 
+            Assert.False(unsent.IsValid);
+            Assert.False(noBrowser.IsValid);
             Assert.False(noMedia.IsValid);
             Assert.False(unreadable.IsValid);
         }

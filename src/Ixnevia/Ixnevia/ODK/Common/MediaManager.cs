@@ -23,8 +23,8 @@ namespace Ixnevia.Ixnevia.ODK.Common
         private static readonly Dictionary<string, Action<MediaInfo>> s_MediaCallbacks = new Dictionary<string, Action<MediaInfo>>();
         
         /// <summary>
-        /// Media is a byte[] when IsBinary is true and a string otherwise; IsValid starts true and
-        /// turns false when a fetch fails.
+        /// Media is a byte[] when IsBinary is true and a string otherwise; IsValid is false when a
+        /// fetch fails.
         /// </summary>
         public class MediaInfo
         {
@@ -36,8 +36,8 @@ namespace Ixnevia.Ixnevia.ODK.Common
         }
         
         /// <summary>
-        /// Returns the first cached entry whose Url matches, or null for an empty URL or on any
-        /// exception.
+        /// Returns the first cached entry whose Url matches and whose fetch has replied, or null for
+        /// an empty URL or on any exception.
         /// </summary>
         public static MediaInfo GetLocalMediaInfo(string i_Url)
         {
@@ -51,8 +51,9 @@ namespace Ixnevia.Ixnevia.ODK.Common
                 lock (s_ActionsLock)
                 {
                     // Linear scan over all entries; FirstOrDefault on a dictionary yields a
-                    // default pair whose Value is null when nothing matches.
-                    return s_MediaInfo.FirstOrDefault(x => x.Value.Url == i_Url).Value;
+                    // default pair whose Value is null when nothing matches. An entry whose
+                    // callback is still registered is pending, with no media yet.
+                    return s_MediaInfo.FirstOrDefault(x => x.Value.Url == i_Url && !s_MediaCallbacks.ContainsKey(x.Key)).Value;
                 }
             }
             catch
@@ -62,8 +63,9 @@ namespace Ixnevia.Ixnevia.ODK.Common
         }
         
         /// <summary>
-        /// Invokes the callback at once from cache, or else starts a browser fetch and invokes it
-        /// later from OnMediaCallback; it does nothing when the URL or callback is missing.
+        /// Invokes the callback at once from cache, or else joins a pending fetch of the same URL or
+        /// starts a browser fetch, and invokes it later from OnMediaCallback; it does nothing when
+        /// the URL or callback is missing.
         /// </summary>
         public static void GetMediaInfo(string i_Url, Action<MediaInfo> i_Callback)
         {
@@ -79,11 +81,18 @@ namespace Ixnevia.Ixnevia.ODK.Common
                 lock (s_ActionsLock)
                 {
                     var localMedia = GetLocalMediaInfo(i_Url);
-                    // A cached entry may still be pending, with Media unset and IsValid true, when
-                    // an earlier fetch for the same URL has not replied yet.
                     if (localMedia != null)
                     {
                         i_Callback(localMedia);
+                        return;
+                    }
+
+                    // An earlier fetch for the same URL that has not replied yet answers this
+                    // callback too.
+                    var pendingId = s_MediaInfo.FirstOrDefault(x => x.Value.Url == i_Url && s_MediaCallbacks.ContainsKey(x.Key)).Key;
+                    if (pendingId != null)
+                    {
+                        s_MediaCallbacks[pendingId] += i_Callback;
                         return;
                     }
 
@@ -122,8 +131,9 @@ namespace Ixnevia.Ixnevia.ODK.Common
                             {
                                 if (browser == null)
                                 {
-                                    // Without a browser nothing is sent or registered, so the
-                                    // callback is never invoked.
+                                    // Without a browser nothing is sent or registered, and the
+                                    // callback gets invalid media.
+                                    i_Callback(new MediaInfo { Url = i_Url });
                                     return;
                                 }
                                 
@@ -135,7 +145,7 @@ namespace Ixnevia.Ixnevia.ODK.Common
                         }
 
                         // Registered only after a successful send; if the send throws, the catch
-                        // drops the request and no callback follows.
+                        // drops the request and answers the callback with invalid media.
                         s_MediaInfo.Add(requestId, new MediaInfo
                         {
                             Url = i_Url,
@@ -147,7 +157,7 @@ namespace Ixnevia.Ixnevia.ODK.Common
             }
             catch
             {
-                // ignored
+                i_Callback(new MediaInfo { Url = i_Url });
             }
         }
 
