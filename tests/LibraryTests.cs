@@ -111,9 +111,13 @@ namespace Ixnevia.ODK.Tests
             var config = Assert.IsType<StreamingVideoEncoderNVIDIA_NVENCSettings>(settings.config);
             Assert.Equal(2, config.keyframe_interval);
             Assert.Equal("0", config.GetPreset());
-            Assert.Null(new StreamingVideoEncoderIntelSettings().GetPreset());
+            Assert.Equal("0", new StreamingVideoEncoderIntelSettings().GetPreset());
             settings.ParseConfig();
             Assert.Same(config, settings.config);
+
+            var noConfig = JsonConvert.DeserializeObject<StreamingVideoEncoderSettings>("{\"name\":\"x264\"}");
+            noConfig.ParseConfig();
+            Assert.Null(noConfig.config);
         }
 
         [Fact]

@@ -372,9 +372,13 @@ namespace ODKv2API
             {
                 return;
             }
-            // If config is neither a typed settings object nor a JObject, the reader gets null;
+            // A config that is neither a typed settings object nor a JObject, null among them, and
             // encoder names not listed below leave config unchanged.
-            var parser = new Newtonsoft.Json.Linq.JTokenReader(config as Newtonsoft.Json.Linq.JObject);
+            if (!(config is Newtonsoft.Json.Linq.JObject jsonConfig))
+            {
+                return;
+            }
+            var parser = new Newtonsoft.Json.Linq.JTokenReader(jsonConfig);
             var serializer = new JsonSerializer();
 
             switch (name)
@@ -446,9 +450,6 @@ namespace ODKv2API
         }
     }
 
-    /// <summary>
-    /// No GetPreset override, so the base returns null for Intel even though a preset is parsed.
-    /// </summary>
     public class StreamingVideoEncoderIntelSettings : StreamingVideoEncoderSettingsBase
     {
         public eStreamEncoderRateControlIntel rate_control { get; set; }
@@ -459,6 +460,11 @@ namespace ODKv2API
         public override string GetRateControl()
         {
             return this.rate_control.ToString();
+        }
+
+        public override string GetPreset()
+        {
+            return this.preset.ToString();
         }
     }
 
