@@ -15,6 +15,7 @@ namespace ODKv2API
         /// <param name="port"></param>
         /// <param name="callback"></param>
         [SyncMethod]
+        [RequiredPermissions(Permissions.LISTEN_NETWORK)]
         void createServer(int port, JSFunctionDescriptor callback);
 
         /// <summary>
