@@ -587,7 +587,7 @@ namespace ODKv2API
         /// </summary>
         [DefaultValue(2)]
         [Newtonsoft.Json.JsonProperty("logLevel")]
-        public int LogSeverity { get; set; }
+        public int LogSeverity { get; set; } = 2;
 
         /// <summary>
         /// ID to make the listening consistence throughout sessions.

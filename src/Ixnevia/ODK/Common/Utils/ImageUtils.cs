@@ -86,13 +86,12 @@ namespace Ixnevia.ODK.Common.Utils
         }
 
         /// <summary>
-        /// Stretches the image to the exact target size with no aspect-ratio preservation; the
-        /// Graphics object is not disposed here.
+        /// Stretches the image to the exact target size with no aspect-ratio preservation.
         /// </summary>
         private static Bitmap RescaleImage(int i_TargetWidth, int i_TargetHeight, Image img)
         {
             var bmp = new Bitmap(i_TargetWidth, i_TargetHeight);
-            var graph = Graphics.FromImage(bmp);
+            using var graph = Graphics.FromImage(bmp);
 
             graph.InterpolationMode = InterpolationMode.High;
             graph.CompositingQuality = CompositingQuality.HighQuality;

@@ -81,7 +81,7 @@ namespace Ixnevia.ODK.Common.DynamicApis.Logitech
             {
                 if (!string.IsNullOrEmpty(i_ExecutablePath) && File.Exists(i_ExecutablePath))
                 {
-                    var process = ProcessHelper.Start(new ProcessStartInfo(i_ExecutablePath, k_MinimizedFlag), false);
+                    using var process = ProcessHelper.Start(new ProcessStartInfo(i_ExecutablePath, k_MinimizedFlag), false);
                     if (process != null && !process.HasExited)
                     {
                         // Waits at most 1 s for the new process to reach idle before the first
