@@ -24,76 +24,76 @@ namespace Ixnevia.ODK.Common.DynamicApis.Logitech
         /// By default, bool return values and bool parameters are marshalled as 4-byte Win32 BOOL
         /// values, for this import and the ones below.
         /// </summary>
-        [DllImport(@"Logitech\LogitechLedEnginesWrapper ", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(@"Logitech\LogitechLedEnginesWrapper", CallingConvention = CallingConvention.Cdecl)]
         public static extern bool LogiLedInit();
 
-        [DllImport(@"Logitech\LogitechLedEnginesWrapper ", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(@"Logitech\LogitechLedEnginesWrapper", CallingConvention = CallingConvention.Cdecl)]
         public static extern bool LogiLedSetTargetDevice(int targetDevice);
 
-        [DllImport(@"Logitech\LogitechLedEnginesWrapper ", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(@"Logitech\LogitechLedEnginesWrapper", CallingConvention = CallingConvention.Cdecl)]
         public static extern bool LogiLedGetSdkVersion(ref int majorNum, ref int minorNum, ref int buildNum);
 
-        [DllImport(@"Logitech\LogitechLedEnginesWrapper ", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(@"Logitech\LogitechLedEnginesWrapper", CallingConvention = CallingConvention.Cdecl)]
         public static extern bool LogiLedSaveCurrentLighting();
 
-        [DllImport(@"Logitech\LogitechLedEnginesWrapper ", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(@"Logitech\LogitechLedEnginesWrapper", CallingConvention = CallingConvention.Cdecl)]
         public static extern bool LogiLedSetLighting(int redPercentage, int greenPercentage, int bluePercentage);
 
-        [DllImport(@"Logitech\LogitechLedEnginesWrapper ", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(@"Logitech\LogitechLedEnginesWrapper", CallingConvention = CallingConvention.Cdecl)]
         public static extern bool LogiLedRestoreLighting();
 
-        [DllImport(@"Logitech\LogitechLedEnginesWrapper ", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(@"Logitech\LogitechLedEnginesWrapper", CallingConvention = CallingConvention.Cdecl)]
         public static extern bool LogiLedFlashLighting(int redPercentage, int greenPercentage, int bluePercentage, int milliSecondsDuration, int milliSecondsInterval);
 
-        [DllImport(@"Logitech\LogitechLedEnginesWrapper ", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(@"Logitech\LogitechLedEnginesWrapper", CallingConvention = CallingConvention.Cdecl)]
         public static extern bool LogiLedPulseLighting(int redPercentage, int greenPercentage, int bluePercentage, int milliSecondsDuration, int milliSecondsInterval);
 
-        [DllImport(@"Logitech\LogitechLedEnginesWrapper ", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(@"Logitech\LogitechLedEnginesWrapper", CallingConvention = CallingConvention.Cdecl)]
         public static extern bool LogiLedStopEffects();
 
         /// <summary>
         /// The array goes to native code as a bare pointer with no length, so the native side reads
         /// a fixed-size frame. Callers must pass exactly LOGI_LED_BITMAP_SIZE bytes.
         /// </summary>
-        [DllImport(@"Logitech\LogitechLedEnginesWrapper ", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(@"Logitech\LogitechLedEnginesWrapper", CallingConvention = CallingConvention.Cdecl)]
         public static extern bool LogiLedSetLightingFromBitmap(byte[] bitmap);
 
-        [DllImport(@"Logitech\LogitechLedEnginesWrapper ", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(@"Logitech\LogitechLedEnginesWrapper", CallingConvention = CallingConvention.Cdecl)]
         public static extern bool LogiLedSetLightingForKeyWithScanCode(int keyCode, int redPercentage, int greenPercentage, int bluePercentage);
 
-        [DllImport(@"Logitech\LogitechLedEnginesWrapper ", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(@"Logitech\LogitechLedEnginesWrapper", CallingConvention = CallingConvention.Cdecl)]
         public static extern bool LogiLedSetLightingForKeyWithHidCode(int keyCode, int redPercentage, int greenPercentage, int bluePercentage);
 
-        [DllImport(@"Logitech\LogitechLedEnginesWrapper ", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(@"Logitech\LogitechLedEnginesWrapper", CallingConvention = CallingConvention.Cdecl)]
         public static extern bool LogiLedSetLightingForKeyWithQuartzCode(int keyCode, int redPercentage, int greenPercentage, int bluePercentage);
 
         /// <summary>
         /// KeyboardNames is marshalled as its underlying integer, so its values must match the
         /// native key numbering. The same applies to every key-name import below.
         /// </summary>
-        [DllImport(@"Logitech\LogitechLedEnginesWrapper ", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(@"Logitech\LogitechLedEnginesWrapper", CallingConvention = CallingConvention.Cdecl)]
         public static extern bool LogiLedSetLightingForKeyWithKeyName(KeyboardNames keyName, int redPercentage, int greenPercentage, int bluePercentage);
 
-        [DllImport(@"Logitech\LogitechLedEnginesWrapper ", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(@"Logitech\LogitechLedEnginesWrapper", CallingConvention = CallingConvention.Cdecl)]
         public static extern bool LogiLedSaveLightingForKey(KeyboardNames keyName);
 
-        [DllImport(@"Logitech\LogitechLedEnginesWrapper ", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(@"Logitech\LogitechLedEnginesWrapper", CallingConvention = CallingConvention.Cdecl)]
         public static extern bool LogiLedRestoreLightingForKey(KeyboardNames keyName);
 
-        [DllImport(@"Logitech\LogitechLedEnginesWrapper ", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(@"Logitech\LogitechLedEnginesWrapper", CallingConvention = CallingConvention.Cdecl)]
         public static extern bool LogiLedFlashSingleKey(KeyboardNames keyName, int redPercentage, int greenPercentage, int bluePercentage, int msDuration, int msInterval);
 
-        [DllImport(@"Logitech\LogitechLedEnginesWrapper ", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(@"Logitech\LogitechLedEnginesWrapper", CallingConvention = CallingConvention.Cdecl)]
         public static extern bool LogiLedPulseSingleKey(KeyboardNames keyName, int startRedPercentage, int startGreenPercentage, int startBluePercentage, int finishRedPercentage, int finishGreenPercentage, int finishBluePercentage, int msDuration, bool isInfinite);
 
-        [DllImport(@"Logitech\LogitechLedEnginesWrapper ", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(@"Logitech\LogitechLedEnginesWrapper", CallingConvention = CallingConvention.Cdecl)]
         public static extern bool LogiLedStopEffectsOnKey(KeyboardNames keyName);
 
         /// <summary>
         /// This is the only import that returns nothing. A failure shows up only as an exception,
         /// such as the DLL failing to load.
         /// </summary>
-        [DllImport(@"Logitech\LogitechLedEnginesWrapper ", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(@"Logitech\LogitechLedEnginesWrapper", CallingConvention = CallingConvention.Cdecl)]
         public static extern void LogiLedShutdown();
     }
 }
