@@ -113,9 +113,8 @@ namespace ODKv2API
             if (string.IsNullOrEmpty(this.hashstr)) {
                 return hash;
             }
-            var ul = (ulong)0;
-            if (ulong.TryParse(this.hashstr, out ul)) {
-                hash = ul;
+            if (ulong.TryParse(this.hashstr, out var parsedHash)) {
+                hash = parsedHash;
                 return hash;
             }
             return 0;
@@ -126,7 +125,7 @@ namespace ODKv2API
         /// </summary>
         public void Normalize()
         {
-            var hash = this.getHash();
+            this.getHash();
         }
     }
 

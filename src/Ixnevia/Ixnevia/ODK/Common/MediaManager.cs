@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using Xilium.CefGlue;
 
@@ -250,19 +249,15 @@ namespace Ixnevia.Ixnevia.ODK.Common
             {
                 var fileBytes = new byte[i_BinaryValue.Size];
                 
-                using (MemoryStream ms = new MemoryStream())
+                // Reads from offset 0 into a buffer sized to the full value, so a complete
+                // read returns exactly Size.
+                var actualBytes = i_BinaryValue.GetData(fileBytes, fileBytes.Length, 0);
+                if (actualBytes != i_BinaryValue.Size)
                 {
-                    // Reads from offset 0 into a buffer sized to the full value, so a complete
-                    // read returns exactly Size.
-                    var actualBytes = i_BinaryValue.GetData(fileBytes, fileBytes.Length, 0);
-                    if (actualBytes != i_BinaryValue.Size)
-                    {
-                        return null;
-                    }
-                    
-                    ms.Write(fileBytes, 0, (int)actualBytes);
-                    return ms.ToArray();
+                    return null;
                 }
+                
+                return fileBytes;
             }
             catch
             {

@@ -82,8 +82,8 @@ namespace Ixnevia.ODK.Common.Attributes
         {
             try
             {
-                var attribute = (i_Type).GetCustomAttributes().FirstOrDefault(x => x is DynamicApi);
-                return attribute == null ? null : (attribute as DynamicApi).ApiNamespace;
+                var attribute = i_Type.GetCustomAttributes().FirstOrDefault(x => x is DynamicApi) as DynamicApi;
+                return attribute?.ApiNamespace;
             }
             catch { }
             return null;
