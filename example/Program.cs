@@ -20,7 +20,7 @@ namespace Ixnevia.ODK.Example
     {
         private class CallbackInvoker : ICallbackInvoker
         {
-            public void Invoke(Action<object> taks, object args) => taks(args);
+            public void Invoke(Action<object> task, object args) => task(args);
         }
 
         private static readonly object s_OutputLock = new object();

@@ -35,7 +35,7 @@ namespace Ixnevia.ODK.Tests
             }
         }
 
-        public void Invoke(Action<object> taks, object args) => taks(args);
+        public void Invoke(Action<object> task, object args) => task(args);
 
         public void Uninstall()
         {

@@ -5,9 +5,8 @@ namespace Ixnevia.ODK.Common.Attributes
 	public interface ICallbackInvoker
 	{
 		/// <summary>
-		/// Implementations decide how the action runs with args; the parameter keeps its name as
-		/// spelled.
+		/// Implementations decide how the action runs with args.
 		/// </summary>
-		void Invoke(Action<object> taks, object args);
+		void Invoke(Action<object> task, object args);
 	}
 }
