@@ -16,11 +16,11 @@ namespace Ixnevia.ODK.Common.Utils
         }
         
         /// <summary>
-        /// Fills i_Data with width*height*4 bytes, rows top to bottom and no padding, and returns
-        /// false on any failure, leaving i_Data possibly unassigned; it resizes only when both
+        /// Fills o_Data with width*height*4 bytes, rows top to bottom and no padding, and returns
+        /// false on any failure, leaving o_Data possibly unassigned; it resizes only when both
         /// target sizes are positive.
         /// </summary>
-        public static bool ImageToByteArray(string i_ImagePath, ref byte[] i_Data, PixelFormat i_PixelFormat, int i_TargetWidth = 0, int i_TargetHeight = 0)
+        public static bool ImageToByteArray(string i_ImagePath, ref byte[] o_Data, PixelFormat i_PixelFormat, int i_TargetWidth = 0, int i_TargetHeight = 0)
         {
             try
             {
@@ -46,7 +46,7 @@ namespace Ixnevia.ODK.Common.Utils
                     {
                         // Initialize the byte[]
                         // ARGB uses 4 bytes per pixel (Alpha, Red, Green, Blue)
-                        i_Data = new byte[bmp.Width * bmp.Height * 4];
+                        o_Data = new byte[bmp.Width * bmp.Height * 4];
 
                         // Index of pixel (x,y) is (y*width + x)*4; in a 144-pixel-wide image,
                         // pixel (2,1) starts at byte (144+2)*4 = 584.
@@ -58,16 +58,16 @@ namespace Ixnevia.ODK.Common.Utils
                                 switch (i_PixelFormat)
                                 {
                                     case PixelFormat.Bgra:
-                                        i_Data[y * bmp.Width * 4 + x * 4] = color.B;
-                                        i_Data[y * bmp.Width * 4 + x * 4 + 1] = color.G;
-                                        i_Data[y * bmp.Width * 4 + x * 4 + 2] = color.R;
-                                        i_Data[y * bmp.Width * 4 + x * 4 + 3] = color.A;
+                                        o_Data[y * bmp.Width * 4 + x * 4] = color.B;
+                                        o_Data[y * bmp.Width * 4 + x * 4 + 1] = color.G;
+                                        o_Data[y * bmp.Width * 4 + x * 4 + 2] = color.R;
+                                        o_Data[y * bmp.Width * 4 + x * 4 + 3] = color.A;
                                         break;
                                     case PixelFormat.Rgba:
-                                        i_Data[y * bmp.Width * 4 + x * 4] = color.R;
-                                        i_Data[y * bmp.Width * 4 + x * 4 + 1] = color.G;
-                                        i_Data[y * bmp.Width * 4 + x * 4 + 2] = color.B;
-                                        i_Data[y * bmp.Width * 4 + x * 4 + 3] = color.A;
+                                        o_Data[y * bmp.Width * 4 + x * 4] = color.R;
+                                        o_Data[y * bmp.Width * 4 + x * 4 + 1] = color.G;
+                                        o_Data[y * bmp.Width * 4 + x * 4 + 2] = color.B;
+                                        o_Data[y * bmp.Width * 4 + x * 4 + 3] = color.A;
                                         break;
                                     default:
                                         throw new ArgumentOutOfRangeException(nameof(i_PixelFormat));

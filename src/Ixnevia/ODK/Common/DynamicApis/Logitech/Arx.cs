@@ -577,9 +577,9 @@ namespace Ixnevia.ODK.Common.DynamicApis.Logitech
         /// </summary>
         public static bool ValidateFileOrigin(string i_FilePath,
             System.Action<object> i_Callback,
-            out string i_MediaPath)
+            out string o_MediaPath)
         {
-            i_MediaPath = null;
+            o_MediaPath = null;
             
             if (string.IsNullOrEmpty(i_FilePath))
             {
@@ -601,7 +601,7 @@ namespace Ixnevia.ODK.Common.DynamicApis.Logitech
             }
             
             // The normalized URI string is the key used for the media cache lookup.
-            i_MediaPath = fileUri.ToString();
+            o_MediaPath = fileUri.ToString();
 
             return true;
         }
